@@ -1,0 +1,9 @@
+/// <summary>
+/// Test is 0, so an unassigned value defaults to Test.
+/// </summary>
+public enum PeakBattleType
+{
+	Test,
+	PeakArena,
+	PeakArenaForBoss
+}
