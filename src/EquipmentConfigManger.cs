@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using LitJson;
+
+/// <summary>
+/// Equipment base stats and equipment ranks, from Config/EquipmentConfig.
+/// </summary>
+public class EquipmentConfigManger
+{
+    public class EquipmentConfig
+    {
+        public int id;
+        public string name;
+        public float HP;
+        public float damage;
+        public float damageReduction;
+        public float criticalRate;
+        public float criticalDamage;
+        public float parryRate;
+        public float parryDamage;
+    }
+
+    public class EquipmentRankConfig
+    {
+        public int rank;
+        /// <summary>
+        /// The plus value shown after the name, e.g. "+3".
+        /// </summary>
+        public string suffix;
+        public int rarityColorID;
+    }
+
+    static Dictionary<int, EquipmentConfig> equipmentConfigDic = new Dictionary<int, EquipmentConfig>();
+    static Dictionary<int, EquipmentRankConfig> equipmentRankConfigDic = new Dictionary<int, EquipmentRankConfig>();
+
+    public static void Load()
+    {
+        JsonData config = HelperTools.LoadJsonConfig("EquipmentConfig");
+        equipmentConfigDic.Clear();
+        foreach (EquipmentConfig c in HelperTools.ReadConfigTable<EquipmentConfig>(config, "equipment"))
+            equipmentConfigDic[c.id] = c;
+        equipmentRankConfigDic.Clear();
+        foreach (EquipmentRankConfig c in HelperTools.ReadConfigTable<EquipmentRankConfig>(config, "rank"))
+            equipmentRankConfigDic[c.rank] = c;
+    }
+
+    public static EquipmentConfig GetEquipmentConfig(int id)
+    {
+        return HelperTools.GetConfig(equipmentConfigDic, id);
+    }
+
+    public static EquipmentRankConfig GetEquipmentRankConfig(int rank)
+    {
+        return HelperTools.GetConfig(equipmentRankConfigDic, rank);
+    }
+}

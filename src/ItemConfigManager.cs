@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Item names, icons and rarities, from Config/ItemConfig.
+/// </summary>
+public class ItemConfigManager
+{
+    public class ItemConfig
+    {
+        public int id;
+        public string name;
+        public string icon;
+        public int rarity;
+    }
+
+    static Dictionary<int, ItemConfig> itemConfigDic = new Dictionary<int, ItemConfig>();
+
+    public static void Load()
+    {
+        itemConfigDic.Clear();
+        foreach (ItemConfig c in HelperTools.ReadConfigTable<ItemConfig>(HelperTools.LoadJsonConfig("ItemConfig"), "item"))
+            itemConfigDic[c.id] = c;
+    }
+
+    public static ItemConfig GetItemConfig(int id)
+    {
+        return HelperTools.GetConfig(itemConfigDic, id);
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using LitJson;
+
+/// <summary>
+/// Recharge packs, VIP levels and the diamond prices of forced rule upgrades, from
+/// Config/RechargeConfig.
+/// </summary>
+public class RechargeConfigManager
+{
+    public class RechargeConfig
+    {
+        public int id;
+        public string name;
+        public float price;
+        public int getCryStal;
+        public string mark;
+        public string description;
+        public string descriptionForFirstCharge;
+    }
+
+    public class VipConfig
+    {
+        public int vipLevel;
+        public int vipExp;
+        public string description;
+        public int ruleForceUpgradeTimes;
+
+        /// <summary>
+        /// Config text stores a literal backslash-n for each line break.
+        /// </summary>
+        public string GetProcessedDescription()
+        {
+            return description.Replace("\\n", "\n");
+        }
+    }
+
+    public class ConsumeConfig
+    {
+        public int times;
+        public int fruitPrice;
+    }
+
+    public static Dictionary<int, RechargeConfig> rechargeConfigDic = new Dictionary<int, RechargeConfig>();
+    /// <summary>
+    /// Keyed by VIP level, from 0 up.
+    /// </summary>
+    public static Dictionary<int, VipConfig> vipConfigDic = new Dictionary<int, VipConfig>();
+    public static int topVIPLevel;
+    static Dictionary<int, ConsumeConfig> consumeConfigDic = new Dictionary<int, ConsumeConfig>();
+
+    public static void Load()
+    {
+        JsonData config = HelperTools.LoadJsonConfig("RechargeConfig");
+        rechargeConfigDic.Clear();
+        foreach (RechargeConfig c in HelperTools.ReadConfigTable<RechargeConfig>(config, "recharge"))
+            rechargeConfigDic[c.id] = c;
+        vipConfigDic.Clear();
+        foreach (VipConfig c in HelperTools.ReadConfigTable<VipConfig>(config, "vip"))
+        {
+            vipConfigDic[c.vipLevel] = c;
+            topVIPLevel = Math.Max(topVIPLevel, c.vipLevel);
+        }
+        consumeConfigDic.Clear();
+        foreach (ConsumeConfig c in HelperTools.ReadConfigTable<ConsumeConfig>(config, "consume"))
+            consumeConfigDic[c.times] = c;
+    }
+
+    /// <summary>
+    /// A level above the top gives the top level's config.
+    /// </summary>
+    public static VipConfig GetVipConfig(int vipLevel)
+    {
+        return vipConfigDic[Math.Min(vipLevel, topVIPLevel)];
+    }
+
+    /// <summary>
+    /// Buys past the end of the table pay the table's last price.
+    /// </summary>
+    public static ConsumeConfig GetConsumeConfig(int times)
+    {
+        return consumeConfigDic[Math.Min(times, consumeConfigDic.Count)];
+    }
+
+    /// <summary>
+    /// The lowest VIP level that allows more forced upgrades a day than times, or 0 if none does.
+    /// </summary>
+    public static int GetHigherBuyRuleTimesVIPConfigLevel(int times)
+    {
+        for (int level = 0; level <= topVIPLevel; level++)
+        {
+            if (vipConfigDic[level].ruleForceUpgradeTimes > times)
+                return level;
+        }
+        return 0;
+    }
+}

@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using LitJson;
+
+/// <summary>
+/// Realms, rules and rule levels, from Config/RuleAndRealmConfig. A getter gives null for a level
+/// the config does not have.
+/// </summary>
+public class RuleAndRealmConfigManager
+{
+    public class RealmConfig
+    {
+        public int realmLevel;
+        public string realmName;
+        public int starNum;
+        public float attributeValue;
+        public int ruleNumNeeded;
+        public int ruleLevelNeeded;
+        /// <summary>
+        /// Negative while the realm is not open.
+        /// </summary>
+        public int playerRebornTimesNeeded;
+    }
+
+    public class RuleConfig
+    {
+        public int rule;
+        public string ruleName;
+        public string attributeName;
+        public int levelUpNeedFruitID;
+    }
+
+    public class RuleLevelConfig
+    {
+        public int level;
+        public float effectValue;
+        public int upgradeNeedRealmLevel;
+    }
+
+    static Dictionary<int, RealmConfig> realmConfigDic = new Dictionary<int, RealmConfig>();
+    static Dictionary<int, RuleConfig> ruleConfigDic = new Dictionary<int, RuleConfig>();
+    static Dictionary<int, RuleLevelConfig> ruleLevelConfigDic = new Dictionary<int, RuleLevelConfig>();
+
+    public static void Load()
+    {
+        JsonData config = HelperTools.LoadJsonConfig("RuleAndRealmConfig");
+        realmConfigDic.Clear();
+        foreach (RealmConfig c in HelperTools.ReadConfigTable<RealmConfig>(config, "realm"))
+            realmConfigDic[c.realmLevel] = c;
+        ruleConfigDic.Clear();
+        foreach (RuleConfig c in HelperTools.ReadConfigTable<RuleConfig>(config, "rule"))
+            ruleConfigDic[c.rule] = c;
+        ruleLevelConfigDic.Clear();
+        foreach (RuleLevelConfig c in HelperTools.ReadConfigTable<RuleLevelConfig>(config, "ruleLevel"))
+            ruleLevelConfigDic[c.level] = c;
+    }
+
+    public static RealmConfig GetRealmConfig(int realmLevel)
+    {
+        return HelperTools.GetConfig(realmConfigDic, realmLevel);
+    }
+
+    public static RuleConfig GetRuleConfig(int rule)
+    {
+        return HelperTools.GetConfig(ruleConfigDic, rule);
+    }
+
+    public static RuleLevelConfig GetRuleLevelConfig(int level)
+    {
+        return HelperTools.GetConfig(ruleLevelConfigDic, level);
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Talent names, from Config/TalentConfig.
+/// </summary>
+public class TalentConfigManger
+{
+    public class TalentConfig
+    {
+        public int id;
+        public string talentName;
+    }
+
+    static Dictionary<int, TalentConfig> talentConfigDic = new Dictionary<int, TalentConfig>();
+
+    public static void Load()
+    {
+        talentConfigDic.Clear();
+        foreach (TalentConfig c in HelperTools.ReadConfigTable<TalentConfig>(HelperTools.LoadJsonConfig("TalentConfig"), "talent"))
+            talentConfigDic[c.id] = c;
+    }
+
+    public static TalentConfig GetTalentConfig(int id)
+    {
+        return HelperTools.GetConfig(talentConfigDic, id);
+    }
+}

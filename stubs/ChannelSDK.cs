@@ -1,0 +1,32 @@
+// Stand-in for the native channel SDKs (the Android and iOS side of each channel). Like the native
+// kit it answers by a message to the "LowerAPI" object. It takes no payment: every order is answered
+// PurchaseFailed, unless a test itself sets answerPaid.
+using UnityEngine;
+
+public static class ChannelSDK
+{
+    /// <summary>
+    /// Only tests set this.
+    /// </summary>
+    public static bool answerPaid;
+
+    public static void Pay(int goodsId, float price, double virtualCurrency, string goodsName)
+    {
+        Debug.Log("ChannelSDK order: goodsId=" + goodsId + " price=" + price + " virtualCurrency=" + virtualCurrency + " name=" + goodsName);
+        if (answerPaid)
+            Answer("PurchaseSuccess", "order-" + goodsId);
+        else
+            Answer("PurchaseFailed", "unpaid");
+    }
+
+    public static void FaceBookShare()
+    {
+        Debug.Log("ChannelSDK share");
+        Answer("FaceBookShared", "shared");
+    }
+
+    static void Answer(string method, string msg)
+    {
+        GameObject.Find("LowerAPI").SendMessage(method, msg);
+    }
+}
