@@ -47,7 +47,7 @@ public static class Scene
     /// <summary>
     /// Templates hidden in the prefabs; popups are hidden too until they pop up.
     /// </summary>
-    static readonly HashSet<string> hidden = new HashSet<string> { "RechargeVIPItemRoot.theRechargeVIPItemProp", "FaceBookSharePanel.propTemplate" };
+    static readonly HashSet<string> hidden = new HashSet<string> { "RechargeVIPItemRoot.theRechargeVIPItemProp", "FaceBookSharePanel.propTemplate", "RewardPropTemplate.effectSprite", "RewardPropTemplate.maskSprite" };
 
     static readonly Dictionary<string, int> arrayLengths = new Dictionary<string, int>
     {
