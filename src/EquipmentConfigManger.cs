@@ -35,12 +35,8 @@ public class EquipmentConfigManger
     public static void Load()
     {
         JsonData config = HelperTools.LoadJsonConfig("EquipmentConfig");
-        equipmentConfigDic.Clear();
-        foreach (EquipmentConfig c in HelperTools.ReadConfigTable<EquipmentConfig>(config, "equipment"))
-            equipmentConfigDic[c.id] = c;
-        equipmentRankConfigDic.Clear();
-        foreach (EquipmentRankConfig c in HelperTools.ReadConfigTable<EquipmentRankConfig>(config, "rank"))
-            equipmentRankConfigDic[c.rank] = c;
+        equipmentConfigDic = HelperTools.ReadConfigDic<EquipmentConfig>(config, "equipment", c => c.id);
+        equipmentRankConfigDic = HelperTools.ReadConfigDic<EquipmentRankConfig>(config, "rank", c => c.rank);
     }
 
     public static EquipmentConfig GetEquipmentConfig(int id)

@@ -16,9 +16,7 @@ public class EquipmentSourceConfigManager
 
     public static void Load()
     {
-        equipmentSourceConfigDic.Clear();
-        foreach (EquipmentSourceConfig c in HelperTools.ReadConfigTable<EquipmentSourceConfig>(HelperTools.LoadJsonConfig("EquipmentSourceConfig"), "source"))
-            equipmentSourceConfigDic[c.equipmentType] = c;
+        equipmentSourceConfigDic = HelperTools.ReadConfigDic<EquipmentSourceConfig>(HelperTools.LoadJsonConfig("EquipmentSourceConfig"), "source", c => c.equipmentType);
     }
 
     public static EquipmentSourceConfig GetEquipmentSource(int equipmentType)

@@ -31,6 +31,17 @@ public class HelperTools
         return JsonMapper.ToObject<List<T>>(config[table].ToJson());
     }
 
+    /// <summary>
+    /// A table's records by their id; a later record with the same id wins.
+    /// </summary>
+    public static Dictionary<int, T> ReadConfigDic<T>(JsonData config, string table, Func<T, int> getID)
+    {
+        Dictionary<int, T> configDic = new Dictionary<int, T>();
+        foreach (T record in ReadConfigTable<T>(config, table))
+            configDic[getID(record)] = record;
+        return configDic;
+    }
+
     public static T GetConfig<T>(Dictionary<int, T> configDic, int id) where T : class
     {
         T config;

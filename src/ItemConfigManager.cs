@@ -17,9 +17,7 @@ public class ItemConfigManager
 
     public static void Load()
     {
-        itemConfigDic.Clear();
-        foreach (ItemConfig c in HelperTools.ReadConfigTable<ItemConfig>(HelperTools.LoadJsonConfig("ItemConfig"), "item"))
-            itemConfigDic[c.id] = c;
+        itemConfigDic = HelperTools.ReadConfigDic<ItemConfig>(HelperTools.LoadJsonConfig("ItemConfig"), "item", c => c.id);
     }
 
     public static ItemConfig GetItemConfig(int id)

@@ -52,18 +52,10 @@ public class RechargeConfigManager
     public static void Load()
     {
         JsonData config = HelperTools.LoadJsonConfig("RechargeConfig");
-        rechargeConfigDic.Clear();
-        foreach (RechargeConfig c in HelperTools.ReadConfigTable<RechargeConfig>(config, "recharge"))
-            rechargeConfigDic[c.id] = c;
-        vipConfigDic.Clear();
-        foreach (VipConfig c in HelperTools.ReadConfigTable<VipConfig>(config, "vip"))
-        {
-            vipConfigDic[c.vipLevel] = c;
-            topVIPLevel = Math.Max(topVIPLevel, c.vipLevel);
-        }
-        consumeConfigDic.Clear();
-        foreach (ConsumeConfig c in HelperTools.ReadConfigTable<ConsumeConfig>(config, "consume"))
-            consumeConfigDic[c.times] = c;
+        rechargeConfigDic = HelperTools.ReadConfigDic<RechargeConfig>(config, "recharge", c => c.id);
+        vipConfigDic = HelperTools.ReadConfigDic<VipConfig>(config, "vip", c => c.vipLevel);
+        topVIPLevel = vipConfigDic.Count - 1;
+        consumeConfigDic = HelperTools.ReadConfigDic<ConsumeConfig>(config, "consume", c => c.times);
     }
 
     /// <summary>

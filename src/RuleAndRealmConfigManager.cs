@@ -43,15 +43,9 @@ public class RuleAndRealmConfigManager
     public static void Load()
     {
         JsonData config = HelperTools.LoadJsonConfig("RuleAndRealmConfig");
-        realmConfigDic.Clear();
-        foreach (RealmConfig c in HelperTools.ReadConfigTable<RealmConfig>(config, "realm"))
-            realmConfigDic[c.realmLevel] = c;
-        ruleConfigDic.Clear();
-        foreach (RuleConfig c in HelperTools.ReadConfigTable<RuleConfig>(config, "rule"))
-            ruleConfigDic[c.rule] = c;
-        ruleLevelConfigDic.Clear();
-        foreach (RuleLevelConfig c in HelperTools.ReadConfigTable<RuleLevelConfig>(config, "ruleLevel"))
-            ruleLevelConfigDic[c.level] = c;
+        realmConfigDic = HelperTools.ReadConfigDic<RealmConfig>(config, "realm", c => c.realmLevel);
+        ruleConfigDic = HelperTools.ReadConfigDic<RuleConfig>(config, "rule", c => c.rule);
+        ruleLevelConfigDic = HelperTools.ReadConfigDic<RuleLevelConfig>(config, "ruleLevel", c => c.level);
     }
 
     public static RealmConfig GetRealmConfig(int realmLevel)

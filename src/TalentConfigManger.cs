@@ -15,9 +15,7 @@ public class TalentConfigManger
 
     public static void Load()
     {
-        talentConfigDic.Clear();
-        foreach (TalentConfig c in HelperTools.ReadConfigTable<TalentConfig>(HelperTools.LoadJsonConfig("TalentConfig"), "talent"))
-            talentConfigDic[c.id] = c;
+        talentConfigDic = HelperTools.ReadConfigDic<TalentConfig>(HelperTools.LoadJsonConfig("TalentConfig"), "talent", c => c.id);
     }
 
     public static TalentConfig GetTalentConfig(int id)

@@ -12,9 +12,7 @@ public class UrlConfigFromJson
 
     public static void Load()
     {
-        urlConfigDic.Clear();
-        foreach (UrlConfigFromJson c in HelperTools.ReadConfigTable<UrlConfigFromJson>(HelperTools.LoadJsonConfig("UrlConfig"), "url"))
-            urlConfigDic[c.id] = c;
+        urlConfigDic = HelperTools.ReadConfigDic<UrlConfigFromJson>(HelperTools.LoadJsonConfig("UrlConfig"), "url", c => c.id);
     }
 
     public static UrlConfigFromJson GetUrlById(int id)

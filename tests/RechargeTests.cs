@@ -5,10 +5,16 @@ public class RechargeTests
 {
     const string Root = "UIMain/theRechargePanel/theRechargeVIPItemRoot/";
 
+    static void LoginWithAMonthCardValidForAMonth()
+    {
+        TestGame.Login();
+        TestGame.Player.vipMonthInfoList[0].vipLastDate = RechargeVIPItemProp.GetTimeStamp() + 30 * 86400000L;
+    }
+
     [Fact]
     public void RechargeScreenShowsVIPPacksAndMonthCards()
     {
-        TestGame.Login();
+        LoginWithAMonthCardValidForAMonth();
         UIMain.Instance.FadeToUIState(UIState.RechargeState);
         Assert.Equal("3", TestGame.Sprite("UIMain/theRechargePanel/vipLevelL"));
         Assert.False(TestGame.Active("UIMain/theRechargePanel/vipLevelR"));
@@ -25,7 +31,8 @@ public class RechargeTests
         Engine.RunFrames(1, 0.1f);
         Assert.Equal(1200f, TestGame.Go(Root + "vipItemRoot/VIPItem6").transform.localPosition.x);
 
-        Assert.StartsWith("持续至", TestGame.Text(Root + "theMonthCardInfo/effctLabel"));
+        Assert.Equal("持续至" + System.DateTime.Now.AddDays(30).ToString("yyyy/MM/dd"), TestGame.Text(Root + "theMonthCardInfo/effctLabel"));
+        Assert.Equal(string.Empty, TestGame.Text(Root + "theLuxuryMonthCardInfo/effctLabel"));
         Assert.Equal("终身有效", TestGame.Text(Root + "theLifeLongMonthCardInfo/effctLabel"));
     }
 
@@ -56,7 +63,7 @@ public class RechargeTests
     [Fact]
     public void MonthCardStillValidShowsItsBoxAndAnExpiredOneIsBought()
     {
-        TestGame.Login();
+        LoginWithAMonthCardValidForAMonth();
         UIMain.Instance.FadeToUIState(UIState.RechargeState);
         TestGame.Send(Root + "theMonthCardInfo", "BuyMonthCardClick");
         Assert.Equal("月卡仍在有效期内,不能重复购买", TestGame.Text("UIMain/theMessageBox/messageLabel"));
