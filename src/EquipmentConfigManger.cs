@@ -29,8 +29,8 @@ public class EquipmentConfigManger
         public int rarityColorID;
     }
 
-    static Dictionary<int, EquipmentConfig> equipmentConfigDic = new Dictionary<int, EquipmentConfig>();
-    static Dictionary<int, EquipmentRankConfig> equipmentRankConfigDic = new Dictionary<int, EquipmentRankConfig>();
+    static Dictionary<int, EquipmentConfig> equipmentConfigDic;
+    static Dictionary<int, EquipmentRankConfig> equipmentRankConfigDic;
 
     public static void Load()
     {

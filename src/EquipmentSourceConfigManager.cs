@@ -12,7 +12,7 @@ public class EquipmentSourceConfigManager
         public string source;
     }
 
-    static Dictionary<int, EquipmentSourceConfig> equipmentSourceConfigDic = new Dictionary<int, EquipmentSourceConfig>();
+    static Dictionary<int, EquipmentSourceConfig> equipmentSourceConfigDic;
 
     public static void Load()
     {

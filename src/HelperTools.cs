@@ -19,7 +19,7 @@ public class HelperTools
     /// </summary>
     static readonly string[] rarityNames = { "White", "Green", "Blue", "Purple", "Orange", "Red", "Gold", "Pink", "Silver", "Rainbow", "Dark" };
 
-    static List<m.GStringUnitConfig> gStringUnits = new List<m.GStringUnitConfig>();
+    static List<m.GStringUnitConfig> gStringUnits;
 
     public static JsonData LoadJsonConfig(string name)
     {

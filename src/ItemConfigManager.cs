@@ -13,7 +13,7 @@ public class ItemConfigManager
         public int rarity;
     }
 
-    static Dictionary<int, ItemConfig> itemConfigDic = new Dictionary<int, ItemConfig>();
+    static Dictionary<int, ItemConfig> itemConfigDic;
 
     public static void Load()
     {

@@ -41,13 +41,13 @@ public class RechargeConfigManager
         public int fruitPrice;
     }
 
-    public static Dictionary<int, RechargeConfig> rechargeConfigDic = new Dictionary<int, RechargeConfig>();
+    public static Dictionary<int, RechargeConfig> rechargeConfigDic;
     /// <summary>
     /// Keyed by VIP level, from 0 up.
     /// </summary>
-    public static Dictionary<int, VipConfig> vipConfigDic = new Dictionary<int, VipConfig>();
+    public static Dictionary<int, VipConfig> vipConfigDic;
     public static int topVIPLevel;
-    static Dictionary<int, ConsumeConfig> consumeConfigDic = new Dictionary<int, ConsumeConfig>();
+    static Dictionary<int, ConsumeConfig> consumeConfigDic;
 
     public static void Load()
     {

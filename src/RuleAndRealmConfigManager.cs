@@ -36,9 +36,9 @@ public class RuleAndRealmConfigManager
         public int upgradeNeedRealmLevel;
     }
 
-    static Dictionary<int, RealmConfig> realmConfigDic = new Dictionary<int, RealmConfig>();
-    static Dictionary<int, RuleConfig> ruleConfigDic = new Dictionary<int, RuleConfig>();
-    static Dictionary<int, RuleLevelConfig> ruleLevelConfigDic = new Dictionary<int, RuleLevelConfig>();
+    static Dictionary<int, RealmConfig> realmConfigDic;
+    static Dictionary<int, RuleConfig> ruleConfigDic;
+    static Dictionary<int, RuleLevelConfig> ruleLevelConfigDic;
 
     public static void Load()
     {

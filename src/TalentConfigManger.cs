@@ -11,7 +11,7 @@ public class TalentConfigManger
         public string talentName;
     }
 
-    static Dictionary<int, TalentConfig> talentConfigDic = new Dictionary<int, TalentConfig>();
+    static Dictionary<int, TalentConfig> talentConfigDic;
 
     public static void Load()
     {

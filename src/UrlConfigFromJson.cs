@@ -8,7 +8,7 @@ public class UrlConfigFromJson
     public int id;
     public string url;
 
-    static Dictionary<int, UrlConfigFromJson> urlConfigDic = new Dictionary<int, UrlConfigFromJson>();
+    static Dictionary<int, UrlConfigFromJson> urlConfigDic;
 
     public static void Load()
     {

@@ -13,14 +13,6 @@ public class EquipmentTests
         return UIMain.Instance.theEquipmentStrengthenPanel.theDraggableEquipment;
     }
 
-    static void Swipe(EquipmentStrengthenPanelDraggableEquipment draggable, float x)
-    {
-        draggable.OnDragStart();
-        draggable.OnDrag(new Vector2(x, 0));
-        draggable.OnDragEnd();
-        Engine.RunFrames(60, 1f / 60f);
-    }
-
     [Theory]
     [InlineData(-50f, "rightChangableEquipment", 5003)]
     [InlineData(50f, "leftChangableEquipment", 5001)]
@@ -65,7 +57,11 @@ public class EquipmentTests
         TestGame.Login();
         UIMain.Instance.FadeToUIState(UIState.EquipmentAwakeDetailState);
         UIMain.Instance.theEquipmentAwakeDetailPanel.ApplyInfo(TestGame.Player.equippedWeaponList[0]);
-        Swipe(UIMain.Instance.theEquipmentAwakeDetailPanel.theDraggableEquipment, -40f);
+        EquipmentStrengthenPanelDraggableEquipment draggable = UIMain.Instance.theEquipmentAwakeDetailPanel.theDraggableEquipment;
+        draggable.OnDragStart();
+        draggable.OnDrag(new Vector2(-40, 0));
+        draggable.OnDragEnd();
+        Engine.RunFrames(60, 1f / 60f);
         Assert.Equal(5002, UIMain.Instance.theEquipmentAwakeDetailPanel.recentOperatingEquipment.ItemID);
         Assert.Equal(5002, UIMain.Instance.theEquipmentStrengthenPanel.recentOperatingEquipment.ItemID);
     }

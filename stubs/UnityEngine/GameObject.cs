@@ -10,10 +10,6 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name) : this(name, true)
         {
         }
@@ -28,8 +24,6 @@ namespace UnityEngine
             if (inScene)
                 Engine.roots.Add(this);
         }
-
-        public override string name { get; set; }
 
         public bool activeSelf { get; internal set; } = true;
 
@@ -207,11 +201,6 @@ namespace UnityEngine
     public static class Engine
     {
         internal static readonly List<GameObject> roots = new List<GameObject>();
-
-        public static GameObject[] Roots
-        {
-            get { return roots.ToArray(); }
-        }
 
         /// <summary>
         /// Empties the scene and the clock, as loading a new scene would.

@@ -81,7 +81,7 @@ namespace UnityEngine
         static Object Clone(Object original)
         {
             GameObject source = original is Component ? ((Component)original).gameObject : (GameObject)original;
-            Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceComparer.Instance);
+            Dictionary<Object, Object> map = new Dictionary<Object, Object>();
             GameObject copy = CloneTree(source, null, map);
             foreach (KeyValuePair<Object, Object> pair in map)
             {
@@ -159,13 +159,6 @@ namespace UnityEngine
                 return copy;
             }
             return value;
-        }
-
-        class ReferenceComparer : IEqualityComparer<Object>
-        {
-            public static readonly ReferenceComparer Instance = new ReferenceComparer();
-            public bool Equals(Object a, Object b) { return ReferenceEquals(a, b); }
-            public int GetHashCode(Object o) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
         }
     }
 

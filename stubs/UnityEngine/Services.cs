@@ -86,12 +86,11 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Playing only records the clip; the end of a clip is an animation event the host delivers.
+    /// Playing only records that it plays; the end of a clip is an animation event the host delivers.
     /// </summary>
     public class Animation : Behaviour
     {
         public bool isPlaying;
-        public string clip;
 
         public bool Play()
         {
@@ -100,7 +99,6 @@ namespace UnityEngine
 
         public bool Play(string animation)
         {
-            clip = animation;
             isPlaying = true;
             return true;
         }
