@@ -11,7 +11,7 @@ using UnityEngine;
 
 /// <summary>
 /// The example host: plays Unity's part for the game's scripts. It builds the scene, then reads
-/// send, frames and show lines from standard input.
+/// send, set, frames and show lines from standard input.
 /// </summary>
 public static class Program
 {
@@ -27,9 +27,11 @@ public static class Program
                 channel = args[i + 1];
             else if (args[i] == "--third-party-id")
                 GameDefine.THIRD_PARTY_ID = int.Parse(args[i + 1]);
+            else if (args[i] == "--stage-type")
+                BattleManager.Instance.RecentBattleStageTypeCache = (BattleStageType)Convert(args[i + 1], typeof(BattleStageType));
             else
             {
-                Console.Error.WriteLine("usage: Example [--save FILE] [--channel RECEIVER] [--third-party-id N]");
+                Console.Error.WriteLine("usage: Example [--save FILE] [--channel RECEIVER] [--third-party-id N] [--stage-type TYPE]");
                 return 2;
             }
         }
@@ -58,6 +60,9 @@ public static class Program
         {
             case "send":
                 Send(Find(words[1]), words[2], words.Skip(3).ToList());
+                break;
+            case "set":
+                Set(Find(words[1]), words[2], words[3]);
                 break;
             case "frames":
                 Engine.RunFrames(int.Parse(words[1]), words.Count > 2 ? float.Parse(words[2], CultureInfo.InvariantCulture) : 1f / 60f);
@@ -131,6 +136,23 @@ public static class Program
         }
         if (!found)
             throw new ArgumentException("no method " + method + " taking " + args.Count + " arguments on " + go.name);
+    }
+
+    /// <summary>
+    /// Sets a component's public field, as a prefab's inspector value would.
+    /// </summary>
+    static void Set(GameObject go, string field, string value)
+    {
+        foreach (Component component in go.GetComponents<Component>())
+        {
+            FieldInfo f = component.GetType().GetField(field);
+            if (f != null)
+            {
+                f.SetValue(component, Convert(value, f.FieldType));
+                return;
+            }
+        }
+        throw new ArgumentException("no field " + field + " on " + go.name);
     }
 
     static object[] Convert(ParameterInfo[] parameters, List<string> args)

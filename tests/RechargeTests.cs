@@ -50,10 +50,12 @@ public class RechargeTests
         Assert.False(TestGame.Active("UIMain/theRechargePanel/vipLevelUpNeedLabel"));
     }
 
-    [Fact]
-    public void BuyingAPackEndsInTheUnpaidAnswer()
+    [Theory]
+    [InlineData("HMReceiver")]
+    [InlineData("GooglePlayReceiver")]
+    public void BuyingAPackEndsInTheUnpaidAnswer(string channel)
     {
-        TestGame.Login();
+        TestGame.Login(channel);
         UIMain.Instance.FadeToUIState(UIState.RechargeState);
         TestGame.Send(Root + "vipItemRoot/VIPItem2", "BuyDiamondClick");
         Assert.False(TestGame.Active("UIMain/waitServerPanel"));
