@@ -100,7 +100,7 @@ public class FaceBookSharePanel : UIBasePopUpPanel {
             allDayItemList.Add(aProp);
           }
         }
-        RefreshAllDayRewards(true);
+        RefreshAllDayRewards(false);
       }
     }
     allDayPropRoot.GetComponent<UIGrid>().repositionNow = true;

@@ -69,12 +69,11 @@ public class RechargeVIPItemProp : UnityEngine.MonoBehaviour {
     }
 
     /// <summary>
-    /// Milliseconds since 1970-01-01 taken from local clock time. vipLastDate values are compared
-    /// on this same scale.
+    /// Milliseconds since 1970-01-01 UTC, the scale of the server's vipLastDate values.
     /// </summary>
     public static long GetTimeStamp()
     {
-        return Convert.ToInt64((DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds);
+        return Convert.ToInt64((DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds);
     }
 
     public void MonthCardRefresh(long result)

@@ -62,12 +62,27 @@ public class RechargeTests
         Assert.Equal("server <- Login {\"account\":\"uid-1\"}", TestGame.LastRequest);
     }
 
+    /// <summary>
+    /// The card ends in five hours, seen from a zone eight hours ahead of the server's clock.
+    /// </summary>
     [Fact]
     public void MonthCardStillValidShowsItsBoxAndAnExpiredOneIsBought()
     {
-        LoginWithAMonthCardValidForAMonth();
-        UIMain.Instance.FadeToUIState(UIState.RechargeState);
-        TestGame.Send(Root + "theMonthCardInfo", "BuyMonthCardClick");
+        TestGame.Login();
+        TestGame.Player.vipMonthInfoList[0].vipLastDate = System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 5 * 3600000L;
+        string zone = System.Environment.GetEnvironmentVariable("TZ");
+        System.Environment.SetEnvironmentVariable("TZ", "Asia/Shanghai");
+        System.TimeZoneInfo.ClearCachedData();
+        try
+        {
+            UIMain.Instance.FadeToUIState(UIState.RechargeState);
+            TestGame.Send(Root + "theMonthCardInfo", "BuyMonthCardClick");
+        }
+        finally
+        {
+            System.Environment.SetEnvironmentVariable("TZ", zone);
+            System.TimeZoneInfo.ClearCachedData();
+        }
         Assert.Equal("月卡仍在有效期内,不能重复购买", TestGame.Text("UIMain/theMessageBox/messageLabel"));
 
         ChannelSDK.answerPaid = true;

@@ -16,6 +16,7 @@ public class RewardPanelTests
         Assert.Equal("500", panel.everyDayItemList[0].GetComponent<RewardPropTemplate>().numLabel.text);
         Assert.Equal(new[] { "30", "5", "500" }, panel.allDayItemList.ConvertAll(p => p.GetComponent<RewardPropTemplate>().numLabel.text));
         Assert.Equal("分享 3 天", panel.allDayItemList[2].GetComponent<RewardPropTemplate>().rewardName.text);
+        Assert.Equal(new[] { true, true, false }, panel.allDayItemList.ConvertAll(p => p.GetComponent<RewardPropTemplate>().effectSprite.gameObject.activeSelf));
         Assert.Equal("分享 2 天", TestGame.Text(Share + "currentNumLabel"));
         Assert.True(TestGame.Active(Share + "takenBtn"));
 
