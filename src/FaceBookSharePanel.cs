@@ -37,6 +37,7 @@ public class FaceBookSharePanel : UIBasePopUpPanel {
 
   public void RefreshEveryDayRewards(List<C_ActivityItem> activityItemList, bool isRewardGotten, bool isHasReward)
   {
+    baseItemList.Clear();
     for (int i = 0; i < activityItemList.Count; i++)
     {
       GameObject aProp = (GameObject)GameObject.Instantiate(propTemplate);

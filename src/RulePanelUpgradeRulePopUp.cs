@@ -144,9 +144,9 @@ public class RulePanelUpgradeRulePopUp : UIBasePopUpPanel
 
             RechargeConfigManager.VipConfig cCurrentVIPConfig = RechargeConfigManager.GetVipConfig(GameData.Instance.playerInfo.vipLevel);
             RechargeConfigManager.ConsumeConfig cCurrentDiamondConsumeConfig 
-            = RechargeConfigManager.GetConsumeConfig(GameData.Instance.playerInfo.buyRebornStoneInfo.buyTimes + 1);
-            // Diamond price is the per-talent price for the next purchase, taken from the
-            // reborn-stone buy count, times the missing talents: 50 x 3 shows 150.
+            = RechargeConfigManager.GetConsumeConfig(GameData.Instance.playerInfo.ruleBuyTimesChallengeInfo.buyTimes + 1);
+            // Diamond price is the per-talent price for the next purchase, taken from today's
+            // forced-upgrade count, times the missing talents: 50 x 3 shows 150.
             diamondCostLabel.text = (cCurrentDiamondConsumeConfig.fruitPrice * notMeetTalentNum).ToString();
         }
     }
@@ -190,7 +190,7 @@ public class RulePanelUpgradeRulePopUp : UIBasePopUpPanel
     {
         RechargeConfigManager.VipConfig cCurrentVIPConfig = RechargeConfigManager.GetVipConfig(GameData.Instance.playerInfo.vipLevel);
         RechargeConfigManager.ConsumeConfig cCurrentDiamondConsumeConfig
-        = RechargeConfigManager.GetConsumeConfig(GameData.Instance.playerInfo.buyRebornStoneInfo.buyTimes + 1);
+        = RechargeConfigManager.GetConsumeConfig(GameData.Instance.playerInfo.ruleBuyTimesChallengeInfo.buyTimes + 1);
         // Forced upgrades are capped per day by the VIP level's ruleForceUpgradeTimes compared
         // with today's count.
         if (cCurrentVIPConfig.ruleForceUpgradeTimes > GameData.Instance.playerInfo.ruleBuyTimesChallengeInfo.buyTimes)

@@ -55,6 +55,8 @@ public class RulePanelTests
     public void UpgradePopUpShowsTalentsFruitAndDiamondsAndSendsEachMode()
     {
         OpenRulePanel();
+        // Reborn stones bought today do not raise the price of a forced upgrade.
+        TestGame.Player.buyRebornStoneInfo.buyTimes = 2;
         TestGame.Send(Panel + "ruleProps2", "OnSingleRulePropClicked");
         RulePanelUpgradeRulePopUp popUp = UIMain.Instance.theRulePanel.thePopUp;
         Assert.True(popUp.gameObject.activeSelf);
