@@ -120,7 +120,7 @@ public class FaceBookSharePanel : UIBasePopUpPanel {
       if(item.id == baseItemList[i].id && item.num <= baseItemList[i].num)
         return -1;
       else if(item.id == baseItemList[i].id && item.num > baseItemList[i].num)
-        return (int)(item.num - baseItemList[i].num);
+        return item.num - baseItemList[i].num;
     }
     return 0;
   }

@@ -16,7 +16,7 @@ public class PackageItemDetailPopUp : MonoBehaviour {
         gameObject.SetActive(true);
         ItemConfigManager.ItemConfig itemConfig = ItemConfigManager.GetItemConfig(targetItem.ItemID);
         itemNameLabel.text = itemConfig.name;
-        theNumInputRoot.Init((double)targetItem.Num);
+        theNumInputRoot.Init(targetItem.Num);
         theGeneralItem.ApplyInfo(targetItem);
     }
 

@@ -11,13 +11,9 @@ public class RechargePanel : UnityEngine.MonoBehaviour {
     public UISlider vipExpSlider;
     public UILabel vipExpProgress;
 
-    public RechargePanel()
-    {
-    }
-
     public void ApplyInfo()
     {
-        UnityEngine.Debug.Log((object) ("VIP Level= " + GameData.Instance.playerInfo.vipLevel + ", Exp= " + GameData.Instance.playerInfo.vipExp));
+        UnityEngine.Debug.Log("VIP Level= " + GameData.Instance.playerInfo.vipLevel + ", Exp= " + GameData.Instance.playerInfo.vipExp);
         // Month card entries are forced visible only in audition mode. Otherwise their visibility
         // is left as it is.
         if (GameData.Instance.inAuditionMode)
@@ -62,7 +58,7 @@ public class RechargePanel : UnityEngine.MonoBehaviour {
             this.vipLevelUpNeedLabel.gameObject.SetActive(true);
             // The shortfall is shown as exp divided by 10. For example, 550 missing exp reads as
             // 55.
-            this.vipLevelUpNeedLabel.text = string.Format(LSCManager.GetLS(LSInfo.升级至VIP_还需要充值_元), (object) (GameData.Instance.playerInfo.vipLevel + 1).ToString(), (object) ((RechargeConfigManager.GetVipConfig(GameData.Instance.playerInfo.vipLevel + 1).vipExp - GameData.Instance.playerInfo.vipExp) / 10d));
+            this.vipLevelUpNeedLabel.text = string.Format(LSCManager.GetLS(LSInfo.升级至VIP_还需要充值_元), (GameData.Instance.playerInfo.vipLevel + 1).ToString(), (RechargeConfigManager.GetVipConfig(GameData.Instance.playerInfo.vipLevel + 1).vipExp - GameData.Instance.playerInfo.vipExp) / 10d);
         }
         else
         {

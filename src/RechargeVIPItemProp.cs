@@ -18,10 +18,7 @@ public class RechargeVIPItemProp : UnityEngine.MonoBehaviour {
     private double mVirtualCurrencyNum;
     private RechargeConfigManager.RechargeConfig rechargeItem;
     private string mPayGoodsName = string.Empty;
-    public RechargeVIPItemProp()
-    {
-    }
-    
+
     public void ApplyInfo(RechargeConfigManager.RechargeConfig item, int index)
     {
         this.rechargeItem = item;
@@ -34,19 +31,15 @@ public class RechargeVIPItemProp : UnityEngine.MonoBehaviour {
         this.itemNameLabel.text = item.name;
         // Places the diamond right after the printed width of the name text.
         this.diamondOnItemName.transform.localPosition = this.itemNameLabel.transform.localPosition + new UnityEngine.Vector3(this.itemNameLabel.printedSize.x, 0.0f, 0.0f);
-        this.priceLabel.text = string.Format(LSCManager.GetLS(LSInfo._元), (object) item.price.ToString());
+        this.priceLabel.text = string.Format(LSCManager.GetLS(LSInfo._元), item.price.ToString());
         // First-purchase status is matched by price, so packs with the same price share it.
         if (!GameData.Instance.playerInfo.doubleAmountEverBoughtList.Contains(item.price))
         {
             this.markSprite.gameObject.SetActive(true);
             this.markSprite.spriteName = "DoubleReward";
-            string descriptionForFirstCharge = item.descriptionForFirstCharge;
-            string oldValue = "\\n";
-            string newLine = "\n";
             // Config text stores a literal backslash-n, which is turned into a real line break
             // here.
-            string str = descriptionForFirstCharge.Replace(oldValue, newLine);
-            this.itemDescriptionLabel.text = str;
+            this.itemDescriptionLabel.text = item.descriptionForFirstCharge.Replace("\\n", "\n");
         }
         else
         {
@@ -55,11 +48,7 @@ public class RechargeVIPItemProp : UnityEngine.MonoBehaviour {
                 this.markSprite.gameObject.SetActive(true);
                 this.markSprite.spriteName = "HOT";
             }
-            string description = item.description;
-            string oldValue = "\\n";
-            string newLine = "\n";
-            string str = description.Replace(oldValue, newLine);
-            this.itemDescriptionLabel.text = str;
+            this.itemDescriptionLabel.text = item.description.Replace("\\n", "\n");
         }
         // In audition mode the mark and description are cleared after being set.
         if (!GameData.Instance.inAuditionMode)
@@ -82,13 +71,13 @@ public class RechargeVIPItemProp : UnityEngine.MonoBehaviour {
         if (result == 0L)
             return;
         this.effctLabel.gameObject.SetActive(true);
-        long num = result - RechargeVIPItemProp.GetTimeStamp();
+        long remainingMs = result - GetTimeStamp();
         // 315360000000 ms is 3650 days. Anything further away is shown as lifelong. An expired
         // card keeps whatever text the label already had.
-        if (num > 315360000000L)
+        if (remainingMs > 315360000000L)
             this.effctLabel.text = LSCManager.GetLS(LSInfo.终身有效);
-        else if (num > 0L)
-            this.effctLabel.text = string.Format(LSCManager.GetLS(LSInfo.持续至_), (object) DateTime.Now.AddMilliseconds((double) (result - RechargeVIPItemProp.GetTimeStamp())).ToString("yyyy/MM/dd"));
+        else if (remainingMs > 0L)
+            this.effctLabel.text = string.Format(LSCManager.GetLS(LSInfo.持续至_), DateTime.Now.AddMilliseconds(result - GetTimeStamp()).ToString("yyyy/MM/dd"));
     }
 
     public void SetMonthCardNormal(string priceInfo)
@@ -109,7 +98,7 @@ public class RechargeVIPItemProp : UnityEngine.MonoBehaviour {
     {
         this.mPayGoodsID = this.rechargeItem.id;
         this.mPayGoodsPrice = this.rechargeItem.price;
-        this.mVirtualCurrencyNum = (double) this.rechargeItem.getCryStal;
+        this.mVirtualCurrencyNum = this.rechargeItem.getCryStal;
         this.mPayGoodsName = this.rechargeItem.name;
         if (!this.IOSCheckVistor())
             return;
@@ -129,9 +118,9 @@ public class RechargeVIPItemProp : UnityEngine.MonoBehaviour {
         if (!this.IOSCheckVistor())
             return;
         // Needs at least three entries. The list position is taken as the card kind here.
-        if (GameData.Instance.playerInfo.vipMonthInfoList[0].vipLastDate - RechargeVIPItemProp.GetTimeStamp() > 0L)
+        if (GameData.Instance.playerInfo.vipMonthInfoList[0].vipLastDate - GetTimeStamp() > 0L)
         {
-            UIMain.Instance.PopUpMessageBox(LSCManager.GetLS(LSInfo.提示), "月卡仍在有效期内,不能重复购买", (System.Action) null, (System.Action) null);
+            UIMain.Instance.PopUpMessageBox(LSCManager.GetLS(LSInfo.提示), "月卡仍在有效期内,不能重复购买", null, null);
         }
         else
         {
@@ -144,9 +133,9 @@ public class RechargeVIPItemProp : UnityEngine.MonoBehaviour {
         this.mPayGoodsID = 20002;
         if (!this.IOSCheckVistor())
             return;
-        if (GameData.Instance.playerInfo.vipMonthInfoList[1].vipLastDate - RechargeVIPItemProp.GetTimeStamp() > 0L)
+        if (GameData.Instance.playerInfo.vipMonthInfoList[1].vipLastDate - GetTimeStamp() > 0L)
         {
-            UIMain.Instance.PopUpMessageBox(LSCManager.GetLS(LSInfo.提示), "豪华月卡仍在有效期内,不能重复购买", (System.Action) null, (System.Action) null);
+            UIMain.Instance.PopUpMessageBox(LSCManager.GetLS(LSInfo.提示), "豪华月卡仍在有效期内,不能重复购买", null, null);
         }
         else
         {
@@ -159,9 +148,9 @@ public class RechargeVIPItemProp : UnityEngine.MonoBehaviour {
         this.mPayGoodsID = 20004;
         if (!this.IOSCheckVistor())
             return;
-        if (GameData.Instance.playerInfo.vipMonthInfoList[2].vipLastDate - RechargeVIPItemProp.GetTimeStamp() > 0L)
+        if (GameData.Instance.playerInfo.vipMonthInfoList[2].vipLastDate - GetTimeStamp() > 0L)
         {
-            UIMain.Instance.PopUpMessageBox(LSCManager.GetLS(LSInfo.提示), "终身卡,已购买", (System.Action) null, (System.Action) null);
+            UIMain.Instance.PopUpMessageBox(LSCManager.GetLS(LSInfo.提示), "终身卡,已购买", null, null);
         }
         else
         {

@@ -9,9 +9,6 @@ public class RechargeVIPItemRoot : UnityEngine.MonoBehaviour {
     public RechargeVIPItemProp theLifeLongMonthCardInfo;
 
     private List<GameObject> rechargeVIPItemList = new List<GameObject>();
-    public RechargeVIPItemRoot()
-    {
-    }
 
     /// <summary>
     /// Rebuilds the pack entries from rechargeConfigDic in its enumeration order, capped at seven.
@@ -35,7 +32,7 @@ public class RechargeVIPItemRoot : UnityEngine.MonoBehaviour {
                 gameObject.transform.parent = this.vipItemRoot.transform;
                 gameObject.transform.localScale = this.theRechargeVIPItemProp.transform.localScale;
                 gameObject.transform.localRotation = this.theRechargeVIPItemProp.transform.localRotation;
-                gameObject.name = "VIPItem" + (object) index;
+                gameObject.name = "VIPItem" + index;
                 gameObject.GetComponent<RechargeVIPItemProp>().ApplyInfo(enumerator.Current.Value, index);
                 this.rechargeVIPItemList.Add(gameObject);
                 this.theRechargeVIPItemProp.gameObject.SetActive(false);
@@ -55,7 +52,7 @@ public class RechargeVIPItemRoot : UnityEngine.MonoBehaviour {
 
     public void MonthCardInfo()
     {
-        UnityEngine.Debug.Log((object)GameData.Instance.playerInfo.vipMonthInfoList.Count);
+        UnityEngine.Debug.Log(GameData.Instance.playerInfo.vipMonthInfoList.Count);
         for (int index = 0; index < GameData.Instance.playerInfo.vipMonthInfoList.Count; ++index)
         {
             // Cards are matched by id, and ids 3 and 4 both drive the lifelong entry. A later
@@ -75,8 +72,8 @@ public class RechargeVIPItemRoot : UnityEngine.MonoBehaviour {
         {
             // Destroy takes effect at the end of the frame. Detaching first keeps old items out of
             // the grid's reposition.
-            this.rechargeVIPItemList[index].transform.parent = (Transform) null;
-            UnityEngine.Object.Destroy((UnityEngine.Object) this.rechargeVIPItemList[index]);
+            this.rechargeVIPItemList[index].transform.parent = null;
+            UnityEngine.Object.Destroy(this.rechargeVIPItemList[index]);
         }
         this.rechargeVIPItemList.Clear();
     }

@@ -43,7 +43,7 @@ public class RechargeVIPPrivilegePreviewInfo : UIBasePopUpPanel {
     {
         this.ShowVIPLevel(vipLevel);
         // Integer division, so a vipExp of 995 shows 99.
-        this.conditionLabel.text = string.Format(LSCManager.GetLS(LSInfo.需要充值_元), (object) (RechargeConfigManager.GetVipConfig(vipLevel).vipExp / 10));
+        this.conditionLabel.text = string.Format(LSCManager.GetLS(LSInfo.需要充值_元), RechargeConfigManager.GetVipConfig(vipLevel).vipExp / 10);
         this.vipPrivilegeDescriptionLabel.text = RechargeConfigManager.GetVipConfig(vipLevel).GetProcessedDescription();
     }
 

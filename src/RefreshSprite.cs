@@ -1,10 +1,6 @@
 public class RefreshSprite : UnityEngine.MonoBehaviour {
     private UISprite targetSprite;
 
-    public RefreshSprite()
-    {
-    }
-
     /// <summary>
     /// Marks the sprite changed every frame so NGUI redraws it. The lookup is retried until a
     /// UISprite is found.
