@@ -240,8 +240,8 @@ public class EquipmentStrengthenPanelDraggableEquipment : MonoBehaviour
             UIMain.Instance.theEquipmentStrengthenPanel.theDraggableEquipment = newOperatingEDDE;
 
             //矫正draggableEquipment的位置到0
-            Vector3 correctPosition2 = UIMain.Instance.theEquipmentStrengthenPanel.theDraggableEquipment.transform.localPosition;
-            UIMain.Instance.theEquipmentStrengthenPanel.theDraggableEquipment.transform.localPosition = new Vector3(0, correctPosition2.y, correctPosition2.z);
+            Vector3 correctPosition = UIMain.Instance.theEquipmentStrengthenPanel.theDraggableEquipment.transform.localPosition;
+            UIMain.Instance.theEquipmentStrengthenPanel.theDraggableEquipment.transform.localPosition = new Vector3(0, correctPosition.y, correctPosition.z);
 
             UIMain.Instance.theEquipmentStrengthenPanel.ApplyInfo(newOperatingEDDE.operatingEquipment);
         }
@@ -250,8 +250,8 @@ public class EquipmentStrengthenPanelDraggableEquipment : MonoBehaviour
             UIMain.Instance.theEquipmentAwakeDetailPanel.theDraggableEquipment = newOperatingEDDE;
 
             //矫正draggableEquipment的位置到0
-            Vector3 correctPosition4 = UIMain.Instance.theEquipmentAwakeDetailPanel.theDraggableEquipment.transform.localPosition;
-            UIMain.Instance.theEquipmentAwakeDetailPanel.theDraggableEquipment.transform.localPosition = new Vector3(0, correctPosition4.y, correctPosition4.z);
+            Vector3 correctPosition = UIMain.Instance.theEquipmentAwakeDetailPanel.theDraggableEquipment.transform.localPosition;
+            UIMain.Instance.theEquipmentAwakeDetailPanel.theDraggableEquipment.transform.localPosition = new Vector3(0, correctPosition.y, correctPosition.z);
 
             UIMain.Instance.theEquipmentAwakeDetailPanel.ApplyInfo(newOperatingEDDE.operatingEquipment);
 

@@ -121,7 +121,7 @@ public class LeadingPanelEquipmentSlot : MonoBehaviour
 			greenPlusIcon.SetActive(false);
 			raritySprite.gameObject.SetActive(true);
 			
-			equipmentIcon.spriteName = (inputInfo.ItemID).ToString();
+			equipmentIcon.spriteName = inputInfo.ItemID.ToString();
 			equipmentIcon.MakePixelPerfect();
 			
 			raritySprite.spriteName = HelperTools.GetEquipmentRaritySpriteName(inputInfo);
@@ -152,7 +152,6 @@ public class LeadingPanelEquipmentSlot : MonoBehaviour
 					shinningEffect.transform.localScale = Vector3.one;
 					
 					UISprite shinningUISprite = shinningEffect.GetComponent<UISprite>();
-					UISprite targetUISprite = raritySprite.GetComponent<UISprite>();
 					
 					shinningUISprite.depth = raritySprite.depth+1;
 					// Integer math: a 90x120 rarity frame gives a 78x112 overlay, one depth above

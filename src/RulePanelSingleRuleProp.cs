@@ -39,7 +39,6 @@ public class RulePanelSingleRuleProp : MonoBehaviour
 
 
         RuleAndRealmConfigManager.RuleConfig cRuleBasicConfig = RuleAndRealmConfigManager.GetRuleConfig(ruleInfoCache.rule);
-        RuleAndRealmConfigManager.RuleLevelConfig cRuleCurrentLevelConfig = RuleAndRealmConfigManager.GetRuleLevelConfig(ruleInfoCache.level);
         RuleAndRealmConfigManager.RuleLevelConfig cRuleNextLevelConfig = RuleAndRealmConfigManager.GetRuleLevelConfig(ruleInfoCache.level + 1);
 
         if (GameData.Instance.playerInfo.rulesInfo.realmLevel < cRuleNextLevelConfig.upgradeNeedRealmLevel)
