@@ -123,15 +123,14 @@ public class RulePanelUpgradeRulePopUp : UIBasePopUpPanel
 
             fruitIcon.gameObject.SetActive(true);
             fruitIcon.spriteName = ItemConfigManager.GetItemConfig(cRuleConfig.levelUpNeedFruitID).icon;
-            // Holds the fruit the player owns, not a cost; shown against the required amount.
-            double consume = GameData.Instance.playerInfo.GetItemNum(cRuleConfig.levelUpNeedFruitID);
+            double ownedFruitNum = GameData.Instance.playerInfo.GetItemNum(cRuleConfig.levelUpNeedFruitID);
             // Also read by the force-upgrade and diamond handlers, so those handlers use the count
             // from the most recent PopUp.
             notMeetTalentNum = totalCounts - iForceMeetCounts;
             // Shows owned over required, 10 fruit per missing talent: 25/30 with three talents
             // missing.
-            fruitNumLabel.text = HelperTools.TranslateDoubleToGString(consume) + "/" + (notMeetTalentNum * 10);
-            if (consume >= notMeetTalentNum * 10)
+            fruitNumLabel.text = HelperTools.TranslateDoubleToGString(ownedFruitNum) + "/" + (notMeetTalentNum * 10);
+            if (ownedFruitNum >= notMeetTalentNum * 10)
             {
                 fruitEnoughRoot.SetActive(true);
                 fruitNotEnoughRoot.SetActive(false);
@@ -142,7 +141,6 @@ public class RulePanelUpgradeRulePopUp : UIBasePopUpPanel
                 fruitNotEnoughRoot.SetActive(true);
             }
 
-            RechargeConfigManager.VipConfig cCurrentVIPConfig = RechargeConfigManager.GetVipConfig(GameData.Instance.playerInfo.vipLevel);
             RechargeConfigManager.ConsumeConfig cCurrentDiamondConsumeConfig 
             = RechargeConfigManager.GetConsumeConfig(GameData.Instance.playerInfo.ruleBuyTimesChallengeInfo.buyTimes + 1);
             // Diamond price is the per-talent price for the next purchase, taken from today's
