@@ -17,7 +17,7 @@ public class GooglePlayReceiver : MonoBehaviour
             if (sInstance == null)
             {
                 // If no LowerAPI object exists, Find returns null and this line throws.
-                sInstance = GameObject.Find("LowerAPI").GetComponent<GooglePlayReceiver>(); ;
+                sInstance = GameObject.Find("LowerAPI").GetComponent<GooglePlayReceiver>();
             }
 
             return sInstance;
